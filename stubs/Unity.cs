@@ -10,7 +10,7 @@ namespace UnityEngine
 
     public struct Vector3
     {
-        public float x, y, z;
+        public float z;
     }
 
     public struct Quaternion
