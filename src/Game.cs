@@ -3,6 +3,7 @@ using UnityEngine;
 using System.Linq;
 using UnityEngine.UI;
 using System;
+using System.Globalization;
 using TMPro;
 
 public class Game : MonoBehaviour
@@ -27,10 +28,11 @@ public class Game : MonoBehaviour
     {
         // Loads from a Resources folder, so the file must sit under Resources/textFiles and
         // FileName omits the extension.
-        textAsset = Resources.Load("textFiles\\" + FileName) as TextAsset;
+        textAsset = Resources.Load("textFiles/" + FileName) as TextAsset;
         if (textAsset == null)
         {
-            Debug.Log("hello");
+            Debug.Log("Missing Resources/textFiles/" + FileName);
+            return;
         }
 
         readFromFile();
@@ -46,9 +48,9 @@ public class Game : MonoBehaviour
         for (int i = 0; i < rowsToReadFrom.Length; i++)
         {
             if (rowsToReadFrom[0] < 0 || rowsToReadFrom.Length == 0)
-                theta[i] = (float.Parse(textAsset.text));
+                theta[i] = (float.Parse(textAsset.text, CultureInfo.InvariantCulture));
             else
-                theta[i] += float.Parse(textArray[rowsToReadFrom[i]]);
+                theta[i] += float.Parse(textArray[rowsToReadFrom[i]], CultureInfo.InvariantCulture);
         }
     }
     public void store_val()
@@ -61,7 +63,7 @@ public class Game : MonoBehaviour
     }
     public void calculate()
     {
-        valX = float.Parse(s);
+        valX = float.TryParse(s, out valX) ? valX : float.NaN;
         // Quadratic model theta0 + theta1·v + theta2·v²; with theta 0,0,0.051 and v 10 this gives
         // 5.1.
         predicted = theta[0] * Mathf.Pow(valX, 0) + theta[1] * Mathf.Pow(valX, 1) + theta[2] * Mathf.Pow(valX, 2);

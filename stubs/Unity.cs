@@ -41,7 +41,7 @@ namespace UnityEngine
     {
         public static object Load(string path)
         {
-            string file = Path.Combine(AppContext.BaseDirectory, "Resources", path.Replace('\\', '/') + ".txt");
+            string file = Path.Combine(AppContext.BaseDirectory, "Resources", path + ".txt");
             return File.Exists(file) ? new TextAsset { text = File.ReadAllText(file) } : null;
         }
     }
