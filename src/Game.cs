@@ -36,7 +36,7 @@ public class Game : MonoBehaviour
         }
 
         readFromFile();
-        mainInputField.GetComponent<TMP_InputField>().text = "Enter Velocity";
+        mainInputField.text = "Enter Velocity";
     }
     public void readFromFile()
     {

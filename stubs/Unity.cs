@@ -28,8 +28,6 @@ namespace UnityEngine
     public class MonoBehaviour
     {
         public Transform transform = new Transform();
-
-        public T GetComponent<T>() => this is T component ? component : default;
     }
 
     public class TextAsset
