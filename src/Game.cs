@@ -48,7 +48,7 @@ public class Game : MonoBehaviour
         for (int i = 0; i < rowsToReadFrom.Length; i++)
         {
             if (rowsToReadFrom[0] < 0 || rowsToReadFrom.Length == 0)
-                theta[i] = (float.Parse(textAsset.text, CultureInfo.InvariantCulture));
+                theta[i] = float.Parse(textAsset.text, CultureInfo.InvariantCulture);
             else
                 theta[i] += float.Parse(textArray[rowsToReadFrom[i]], CultureInfo.InvariantCulture);
         }
