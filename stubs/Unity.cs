@@ -61,12 +61,12 @@ namespace UnityEngine.UI
 
 namespace TMPro
 {
-    public class TMP_Text : UnityEngine.MonoBehaviour
+    public class TMP_Text
     {
         public string text;
     }
 
-    public class TMP_InputField : UnityEngine.MonoBehaviour
+    public class TMP_InputField
     {
         public string text;
     }
